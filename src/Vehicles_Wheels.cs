@@ -1,0 +1,18 @@
+using System;
+using System;
+using System;
+using System;
+using System;
+using System;
+using System;
+using System;
+
+/// <summary>
+/// Every Unity callback here is empty.
+/// </summary>
+[System.Serializable]
+public class Vehicles_Wheels : UnityEngine.MonoBehaviour {
+	public Vehicles_Wheels () {}
+	public virtual void Start () {}
+	public virtual void Update () {}
+}
