@@ -72,6 +72,6 @@ public class Controller : MonoBehaviour {
 			if (level==0) level = 1;
 		
 		//PlayerPrefs Money
-			money = PlayerPrefs.GetFloat("money");
+			money = PlayerPrefs.GetInt("money");
 	}
 }

@@ -50,7 +50,6 @@ public class Weapon_Challenger : MonoBehaviour
 			if (shooting == x)
 			{
 				sound.GetComponent<AudioSource>().Play();
-				Bullets_Controller.bullets--;
 				
 				var bullet_obj_05 = Instantiate(bullet);
 				bullet_obj_05.transform.position = transform.position;

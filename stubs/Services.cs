@@ -93,8 +93,6 @@ namespace UnityEngine
 
 		public static int GetInt (string key) => prefs.TryGetValue (key, out var value) && value is int i ? i : 0;
 
-		public static float GetFloat (string key) => prefs.TryGetValue (key, out var value) && value is float f ? f : 0;
-
 		public static void SetInt (string key, int value) => prefs[key] = value;
 
 		public static void DeleteAll () => prefs.Clear ();
