@@ -35,10 +35,4 @@ public class Video_Reward : MonoBehaviour
 		if (can_show >= 4)
 			Destroy(transform.parent.gameObject);
 	}
-
-	public void Update ()
-	{
-		if (can_show >= 4)
-			Destroy(transform.parent.gameObject);
-	}
 }

@@ -1,7 +1,8 @@
 // Stand-in for the Unity engine's player loop, scene loading and physics. The host (example/ or a
 // test) registers scenes, builds their objects in code and runs frames in fixed steps: Start once
-// before a component's first Update, Update every frame, coroutines after Update, a box overlap
-// test for triggers and collisions, and Destroy and scene loads at the end of the frame.
+// before a component's first physics step and Update, a box overlap test for triggers and
+// collisions, Update every frame, coroutines after Update, and Destroy and scene loads at the end
+// of the frame.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -77,7 +78,6 @@ namespace UnityEngine
 		public static void Frame ()
 		{
 			Time.Advance (Step);
-			Physics ();
 			foreach (var behaviour in Behaviours ().Where (b => !b.started).ToArray ()) {
 				if (!Alive (behaviour))
 					continue;
@@ -85,6 +85,7 @@ namespace UnityEngine
 				if (Method (behaviour.GetType (), "Start")?.Invoke (behaviour, null) is IEnumerator routine)
 					StartCoroutine (behaviour, routine);
 			}
+			Physics ();
 			foreach (var behaviour in Behaviours ().Where (b => b.started).ToArray ())
 				if (Alive (behaviour))
 					Method (behaviour.GetType (), "Update")?.Invoke (behaviour, null);
