@@ -75,6 +75,9 @@ public static class Program
 		var audio = o.GetComponent<AudioSource> ();
 		if (audio != null)
 			line += ", clip " + (audio.clip == null ? "none" : audio.clip.name) + (audio.isPlaying ? ", playing" : ", stopped") + ", volume " + audio.volume.ToString ("0.##", CultureInfo.InvariantCulture);
+		if (o.transform.childCount > 0)
+			line += ", children" + string.Concat (Enumerable.Range (0, o.transform.childCount).Select (o.transform.GetChild)
+				.Select (c => " " + c.name + " " + c.localScale));
 		return line;
 	}
 }

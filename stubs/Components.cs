@@ -87,6 +87,5 @@ namespace UnityEngine
 		public Collision (Collider collider) { this.collider = collider; }
 
 		public Transform transform => collider.transform;
-		public GameObject gameObject => collider.gameObject;
 	}
 }

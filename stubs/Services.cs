@@ -12,7 +12,6 @@ namespace UnityEngine
 
 		public static float timeScale = 1;
 		public static float deltaTime;
-		public static float time => (float)now;
 
 		internal static void Advance (float step)
 		{
@@ -100,9 +99,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static System.Random random = new System.Random ();
-
-		public static void InitState (int seed) => random = new System.Random (seed);
+		static readonly System.Random random = new System.Random ();
 
 		/// <summary>An int from min to max - 1.</summary>
 		public static int Range (int min, int max) => max <= min ? min : random.Next (min, max);

@@ -64,6 +64,10 @@ namespace UnityEngine
 			}
 		}
 
+		public int childCount => children.Count;
+
+		public Transform GetChild (int index) => children[index];
+
 		public Transform root => parent == null ? this : parent.root;
 
 		public void Translate (float x, float y, float z) => position = position + rotation * new Vector3 (x, y, z);
