@@ -38,6 +38,7 @@ public class TrafficTests
 		Game.Find ("Traffic").GetComponent<Vehicles> ().object_qty = 1;
 		var creator = Game.Find ("Vehicle_Creator").GetComponent<Vehicle_Creator_Single> ();
 		creator.@object = new[] { creator.@object[1] };
+		creator.object_qty = 1;
 		Engine.Run (0.1f);
 		var spawned = Game.Find ("Traffic/Car_01(Clone)");
 		var created = Game.Find ("Car_02(Clone)");
