@@ -61,10 +61,8 @@ namespace UnityEngine
 		/// <summary>Keeps an object and its children out of the scene, as a prefab asset.</summary>
 		public static GameObject Prefab (GameObject prefab)
 		{
-			foreach (var o in Tree (prefab)) {
-				o.in_scene = false;
+			foreach (var o in Tree (prefab))
 				objects.Remove (o);
-			}
 			return prefab;
 		}
 
@@ -144,11 +142,7 @@ namespace UnityEngine
 			return method;
 		}
 
-		internal static void Register (GameObject o)
-		{
-			o.in_scene = true;
-			objects.Add (o);
-		}
+		internal static void Register (GameObject o) => objects.Add (o);
 
 		internal static void Destroy (Object o)
 		{
@@ -197,7 +191,7 @@ namespace UnityEngine
 
 		static GameObject CloneTree (GameObject source, Dictionary<Object, Object> map)
 		{
-			var copy = new GameObject (source.name, false) { tag = source.tag, active_self = source.active_self };
+			var copy = new GameObject (source.name, null) { tag = source.tag, active_self = source.active_self };
 			map[source] = copy;
 			var transform = (Transform)Activator.CreateInstance (source.transform.GetType ());
 			transform.game_object = copy;

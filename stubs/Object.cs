@@ -42,7 +42,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component> ();
-		internal bool active_self = true, kept, in_scene;
+		internal bool active_self = true, kept;
 		public string tag = "Untagged";
 
 		public GameObject () : this ("New Game Object") { }
@@ -54,7 +54,8 @@ namespace UnityEngine
 			Engine.Register (this);
 		}
 
-		internal GameObject (string name, bool in_scene) { this.name = name; }
+		/// <summary>A copy made by Instantiate: no Transform yet, not yet in the scene.</summary>
+		internal GameObject (string name, Transform unset) { this.name = name; }
 
 		public Transform transform => (Transform)components[0];
 		public GameObject gameObject => this;

@@ -80,7 +80,8 @@ namespace UnityEngine
 		public static int loadedLevel;
 		public static string loadedLevelName;
 
-		/// <summary>Loads the scene registered under that name at the end of the frame.</summary>
+		/// <summary>Loads the scene registered under that name at the end of the frame; a later call in
+		/// the same frame replaces an earlier one.</summary>
 		public static void LoadLevel (string name) => Engine.RequestScene (name);
 
 		public static void OpenURL (string url) => Console.WriteLine ("OpenURL " + url);
