@@ -46,10 +46,14 @@ public class ShopTests
 	}
 
 	[Fact] // Job 19: texture shop
-	public void Texture_buttons_show_and_save_and_texture_lockers_sell_or_vanish_when_saved_elsewhere ()
+	public void Texture_buttons_show_and_save_and_texture_lockers_refuse_sell_or_vanish_when_saved_elsewhere ()
 	{
-		Game.Start ("Shop", money: 5000);
+		Game.Start ("Shop", money: 4999);
+		var audio = Game.Listen ("Audio_Controller");
 		Engine.Run (0.1f);
+		Game.Tap ("Textures/locker_05", "Unlock");
+		Assert.Equal (new[] { "Audio_Cant" }, audio.got);
+		Controller.money = 5000;
 		Assert.Equal ("Texture_01", Material ("Vehicle", 1).mainTexture.name);
 		Game.Tap ("Textures/Button_04", "Set");
 		Engine.Frame ();
