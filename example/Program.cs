@@ -14,6 +14,8 @@ public static class Program
 	{
 		Scenes.Register ();
 		Engine.LoadScene (args.Length > 0 ? args[0] : "Main");
+		// The first frame runs before the player can act, as it is shown before any tap.
+		Engine.Frame ();
 		string line;
 		while ((line = Console.ReadLine ()) != null) {
 			var words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
