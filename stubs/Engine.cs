@@ -93,14 +93,8 @@ namespace UnityEngine
 				else if (Time.now + 1e-4 >= coroutine.resume_at)
 					Advance (coroutine);
 			}
-			foreach (var o in to_destroy.ToArray ()) {
-				if (o is GameObject go)
-					DestroyTree (go);
-				else if (o is Component c) {
-					c.gameObject.components.Remove (c);
-					c.destroyed = true;
-				}
-			}
+			foreach (var o in to_destroy.OfType<GameObject> ().ToArray ())
+				DestroyTree (o);
 			to_destroy.Clear ();
 			if (pending_scene != null) {
 				var name = pending_scene;

@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -25,13 +24,8 @@ namespace UnityEngine
 		public override bool Equals (object other) => other is Object o ? this == o : other == null && IsNull (this);
 		public override int GetHashCode () => base.GetHashCode ();
 
-		/// <summary>Clones a GameObject (or a component's GameObject) with its children into the scene.</summary>
-		public static T Instantiate<T> (T original) where T : Object
-		{
-			var source = original as GameObject ?? ((Component)(object)original).gameObject;
-			var clone = Engine.Clone (source);
-			return original is GameObject ? (T)(object)clone : (T)(object)clone.GetComponent (original.GetType ());
-		}
+		/// <summary>Clones a GameObject with its children into the scene.</summary>
+		public static T Instantiate<T> (T original) where T : GameObject => (T)Engine.Clone (original);
 
 		public static void Destroy (Object obj) => Engine.Destroy (obj);
 
@@ -68,18 +62,15 @@ namespace UnityEngine
 		public T AddComponent<T> () where T : Component, new()
 		{
 			var component = new T { game_object = this };
-			if (component is Transform t) {
-				if (components.Count > 0)
-					t.CopyFrom ((Transform)components[0]);
-				if (components.Count > 0) components[0] = t; else components.Add (t);
+			if (component is Transform t && components.Count > 0) {
+				t.CopyFrom ((Transform)components[0]);
+				components[0] = t;
 			} else
 				components.Add (component);
 			return component;
 		}
 
 		public T GetComponent<T> () => components.OfType<T> ().FirstOrDefault ();
-
-		public Component GetComponent (Type type) => components.FirstOrDefault (type.IsInstanceOfType);
 
 		public void SendMessage (string methodName, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{
