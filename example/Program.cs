@@ -12,6 +12,7 @@ public static class Program
 {
 	public static void Main (string[] args)
 	{
+		PlayerPrefs.path = "PlayerPrefs.txt";
 		Scenes.Register ();
 		Engine.LoadScene (args.Length > 0 ? args[0] : "Main");
 		// The first frame runs before the player can act, as it is shown before any tap.

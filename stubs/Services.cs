@@ -1,6 +1,6 @@
 // Stand-in for Unity's static services: Time, Input (set by the host for one frame), Screen,
 // Application (scene loading through the Engine stand-in; OpenURL prints the address), PlayerPrefs
-// (in memory) and Random.
+// (in the file the host names, else in memory) and Random.
 using System;
 using System.Collections.Generic;
 
@@ -89,13 +89,43 @@ namespace UnityEngine
 
 	public static class PlayerPrefs
 	{
-		static readonly Dictionary<string, object> prefs = new Dictionary<string, object> ();
+		static readonly Dictionary<string, int> prefs = new Dictionary<string, int> ();
+		static bool read;
 
-		public static int GetInt (string key) => prefs.TryGetValue (key, out var value) && value is int i ? i : 0;
+		/// <summary>Host: the file the saves are kept in, one key=value a line; none keeps them in memory.</summary>
+		public static string path;
 
-		public static void SetInt (string key, int value) => prefs[key] = value;
+		static Dictionary<string, int> Prefs ()
+		{
+			if (!read && path != null && System.IO.File.Exists (path))
+				foreach (var line in System.IO.File.ReadAllLines (path)) {
+					var parts = line.Split ('=', 2);
+					if (parts.Length == 2 && int.TryParse (parts[1], out var value))
+						prefs[parts[0]] = value;
+				}
+			read = true;
+			return prefs;
+		}
 
-		public static void DeleteAll () => prefs.Clear ();
+		static void Write ()
+		{
+			if (path != null)
+				System.IO.File.WriteAllLines (path, System.Linq.Enumerable.Select (prefs, pair => pair.Key + "=" + pair.Value));
+		}
+
+		public static int GetInt (string key) => Prefs ().TryGetValue (key, out var value) ? value : 0;
+
+		public static void SetInt (string key, int value)
+		{
+			Prefs ()[key] = value;
+			Write ();
+		}
+
+		public static void DeleteAll ()
+		{
+			Prefs ().Clear ();
+			Write ();
+		}
 	}
 
 	public static class Random
