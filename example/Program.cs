@@ -22,32 +22,34 @@ public static class Program
 			var words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
 			if (words.Length == 0)
 				continue;
-			if (words[0] == "wait" && words.Length == 2)
-				Engine.Run (Number (words[1]));
+			if (words[0] == "wait" && words.Length == 2 && Number (words[1], out var seconds))
+				Engine.Run (seconds);
 			else if (words[0] == "key" && words.Length == 2 && Enum.TryParse<KeyCode> (words[1], out var key)) {
 				Input.PressKey (key);
 				Engine.Frame ();
-			} else if (words[0] == "touch" && words.Length == 2) {
-				Input.Touch (Number (words[1]));
+			} else if (words[0] == "touch" && words.Length == 2 && Number (words[1], out var y)) {
+				Input.Touch (y);
 				Engine.Frame ();
-			} else if (words[0] == "drive" && words.Length == 3)
+			} else if (words[0] == "drive" && words.Length == 3 && Number (words[2], out var speed))
 				Found (words[1], o => {
 					var controller = o.GetComponent<CharacterController> ();
 					if (controller == null)
 						Console.WriteLine (o.name + " has no CharacterController");
 					else
-						controller.velocity = o.transform.rotation * new Vector3 (0, 0, Number (words[2]));
+						controller.velocity = o.transform.rotation * new Vector3 (0, 0, speed);
 				});
 			else if (words[0] == "show" && words.Length == 2)
 				Found (words[1], o => Console.WriteLine (Show (o)));
-			else if (words.Length == 2)
+			else if (words.Length == 2 && Array.IndexOf (actions, words[0]) < 0)
 				Found (words[0], o => o.SendMessage (words[1]));
 			else
 				Console.WriteLine ("Actions: wait SECONDS | OBJECT METHOD | key Escape | touch Y | drive OBJECT SPEED | show OBJECT");
 		}
 	}
 
-	static float Number (string word) => float.Parse (word, CultureInfo.InvariantCulture);
+	static readonly string[] actions = { "wait", "key", "touch", "drive", "show" };
+
+	static bool Number (string word, out float number) => float.TryParse (word, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
 
 	static void Found (string name, Action<GameObject> act)
 	{
@@ -61,7 +63,7 @@ public static class Program
 	/// <summary>One line of what the player would see of the object.</summary>
 	public static string Show (GameObject o)
 	{
-		var line = o.name + ": active " + o.activeInHierarchy + ", position " + o.transform.position + ", scale " + o.transform.localScale;
+		var line = o.name + ": active " + o.activeInHierarchy + ", position " + o.transform.position + ", facing " + o.transform.rotation * Vector3.forward + ", scale " + o.transform.localScale;
 		var text = o.GetComponent<Text> ();
 		if (text != null)
 			line += ", text \"" + text.text + "\"";
