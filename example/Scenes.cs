@@ -195,7 +195,7 @@ public static class Scenes
 		Obj ("Track_Manager").AddComponent<Track_Manager> ().track = Obj ("Track");
 
 		var cars = new[] { Vehicle_Prefab ("Car_01"), Vehicle_Prefab ("Car_02") };
-		var traffic = Obj ("Traffic", null, -6, 0, 60).AddComponent<Vehicles> ();
+		var traffic = Obj ("Traffic", null, 0, 0, 60).AddComponent<Vehicles> ();
 		traffic.@object = cars;
 		traffic.object_qty = 2;
 		var creator = Obj ("Vehicle_Creator", null, 6, 0, 120).AddComponent<Vehicle_Creator_Single> ();

@@ -42,7 +42,7 @@ public class TrafficTests
 		Engine.Run (0.1f);
 		var spawned = Game.Find ("Traffic/Car_01(Clone)");
 		var created = Game.Find ("Car_02(Clone)");
-		Assert.Equal ((-6f, 0f, 60f), (spawned.transform.position.x, spawned.transform.position.y, spawned.transform.position.z));
+		Assert.Equal ((0f, 0f, 60f), (spawned.transform.position.x, spawned.transform.position.y, spawned.transform.position.z));
 		Assert.Equal ((6f, 0f, 120f), (created.transform.position.x, created.transform.position.y, created.transform.position.z));
 
 		var player = Game.Find ("Player").transform;
@@ -67,7 +67,7 @@ public class TrafficTests
 		Engine.Frame ();
 		var vehicle = Game.Listen ("Traffic/Car_01(Clone)");
 		Game.Find ("Challenger").transform.position = new Vector3 (0, 0, 99);
-		Game.Find ("Player").transform.position = new Vector3 (-6, 0, 59);
+		Game.Find ("Player").transform.position = new Vector3 (0, 0, 59);
 		var output = Game.Output (() => Engine.Run (0.5f));
 		Assert.Equal (new[] { "Lane_03" }, challenger.got);
 		Assert.Equal (new[] { "Crash" }, vehicle.got);
