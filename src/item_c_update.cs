@@ -28,11 +28,11 @@ public class item_c_update : MonoBehaviour
     public Texture item_c_09;
     public Texture item_c_10;
     /// <summary>
-    /// Because this field is static, all instances share it and each instance's Start rolls it
-    /// again, so it holds whichever roll ran last. NonSerialized keeps it out of saved scene data.
+    /// Each instance holds its own roll, so challengers that start together are painted
+    /// independently. NonSerialized keeps it out of saved scene data.
     /// </summary>
     [NonSerialized]
-    public static int random_texture = 1;
+    public int random_texture = 1;
     private int material_number;
     /// <summary>
     /// When true, the paint is random. When false, the paint comes from the saved shop choice.

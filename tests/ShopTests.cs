@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -65,6 +66,17 @@ public class ShopTests
 		PlayerPrefs.SetInt ("locker_item_c_07", 1);
 		Engine.Run (1);
 		Assert.True (Game.Find ("Textures/locker_07") == null && Game.Find ("Textures/locker_08") != null);
+	}
+
+	[Fact] // Job 19: challengers that start in the same frame roll a texture each
+	public void Challengers_starting_together_are_not_all_given_the_same_texture ()
+	{
+		Game.Start ("Level_01");
+		var bodies = new GameObject[20];
+		for (int i = 0; i < bodies.Length; i++)
+			bodies[i] = GameObject.Instantiate (Game.Find ("Challenger/Body"));
+		Engine.Run (0.1f);
+		Assert.True (bodies.Select (b => b.GetComponent<Renderer> ().materials[1].mainTexture.name).Distinct ().Count () > 1);
 	}
 
 	[Fact] // Job 20: vehicle statistics
