@@ -29,14 +29,11 @@ public class Controller : MonoBehaviour {
 		//Gets The level Playerpref
 		GetInt();
 
-		//Load Level 1 Scene After Delay
+		//Load The Level's Scene After Delay
 				yield return new WaitForSeconds(2);
 
 				//Show Add Banner
 				GameObject.Find("Ads").SendMessage("Banner_Show",SendMessageOptions.DontRequireReceiver);
-
-				//Load Scene Named Level_01
-				Application.LoadLevel("Level_01");
 
 				//Load Scene Depending On The Level
 		if (level==1) Application.LoadLevel("Level_01");
