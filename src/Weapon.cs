@@ -82,14 +82,17 @@ public class Weapon : MonoBehaviour
 					yield return new WaitForSeconds(0.1f);
 
 					// Stopping first restarts the clip from the beginning for the second round
-					// instead of letting the first play on.
-					sound.GetComponent<AudioSource>().Stop();
-					sound.GetComponent<AudioSource>().Play();
-					Bullets_Controller.bullets--;
+					// instead of letting the first play on. The round is fired only while ammo lasts.
+					if (Bullets_Controller.bullets>0)
+					{
+						sound.GetComponent<AudioSource>().Stop();
+						sound.GetComponent<AudioSource>().Play();
+						Bullets_Controller.bullets--;
 					
-					var bullet_obj_022 = Instantiate(bullet);
-					bullet_obj_022.transform.position = transform.position;
-					bullet_obj_022.transform.rotation = transform.rotation;
+						var bullet_obj_022 = Instantiate(bullet);
+						bullet_obj_022.transform.position = transform.position;
+						bullet_obj_022.transform.rotation = transform.rotation;
+					}
 
 					yield return new WaitForSeconds(0.6f);
 				}else{
@@ -132,31 +135,37 @@ public class Weapon : MonoBehaviour
 
 					yield return new WaitForSeconds(0.1f);
 
-					sound.GetComponent<AudioSource>().Stop();
-					sound.GetComponent<AudioSource>().Play();
-					Bullets_Controller.bullets--;
+					if (Bullets_Controller.bullets>0)
+					{
+						sound.GetComponent<AudioSource>().Stop();
+						sound.GetComponent<AudioSource>().Play();
+						Bullets_Controller.bullets--;
 					
-					var bullet_obj_042 = Instantiate(bullet);
-					bullet_obj_042.transform.position = transform.position;
-					bullet_obj_042.transform.rotation = transform.rotation;
+						var bullet_obj_042 = Instantiate(bullet);
+						bullet_obj_042.transform.position = transform.position;
+						bullet_obj_042.transform.rotation = transform.rotation;
 
-					flare.SetActive(true);
-					yield return new WaitForSeconds(0.015f);
-					flare.SetActive(false);
+						flare.SetActive(true);
+						yield return new WaitForSeconds(0.015f);
+						flare.SetActive(false);
+					}
 
 					yield return new WaitForSeconds(0.1f);
 
-					sound.GetComponent<AudioSource>().Stop();
-					sound.GetComponent<AudioSource>().Play();
-					Bullets_Controller.bullets--;
+					if (Bullets_Controller.bullets>0)
+					{
+						sound.GetComponent<AudioSource>().Stop();
+						sound.GetComponent<AudioSource>().Play();
+						Bullets_Controller.bullets--;
 					
-					var bullet_obj_043 = Instantiate(bullet);
-					bullet_obj_043.transform.position = transform.position;
-					bullet_obj_043.transform.rotation = transform.rotation;
+						var bullet_obj_043 = Instantiate(bullet);
+						bullet_obj_043.transform.position = transform.position;
+						bullet_obj_043.transform.rotation = transform.rotation;
 
-					flare.SetActive(true);
-					yield return new WaitForSeconds(0.015f);
-					flare.SetActive(false);
+						flare.SetActive(true);
+						yield return new WaitForSeconds(0.015f);
+						flare.SetActive(false);
+					}
 
 					yield return new WaitForSeconds(0.6f);
 				}else{
