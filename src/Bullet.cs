@@ -1,13 +1,4 @@
 using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
 
 [System.Serializable]
 public class Bullet : UnityEngine.MonoBehaviour {

@@ -1,9 +1,4 @@
 using System;
-using System;
-using System;
-using System;
-using System;
-using System;
 
 /// <summary>
 /// Has no members; it can still be attached and found as a component.

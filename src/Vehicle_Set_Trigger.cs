@@ -1,14 +1,4 @@
 using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
 
 [System.Serializable]
 public class Vehicle_Set_Trigger : UnityEngine.MonoBehaviour {

@@ -1,16 +1,4 @@
 using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
 
 [System.Serializable]
 public class Vehicles_Collider : UnityEngine.MonoBehaviour {

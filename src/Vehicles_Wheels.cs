@@ -1,11 +1,4 @@
 using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
-using System;
 
 /// <summary>
 /// Every Unity callback here is empty.
