@@ -13,12 +13,10 @@ public class Arrow : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () 
 	{	
-		bool one = true;
-
 		//Arrow Looks At Target
 		transform.LookAt(target.transform);
 
 		// arrow_obj is hidden once the race is ready, but rotation still runs every frame.
-		if (CheckPoint_Start.race_ready==one) arrow_obj.SetActive(false);
+		if (CheckPoint_Start.race_ready==true) arrow_obj.SetActive(false);
 	}
 }

@@ -26,15 +26,13 @@ public class Cameras_Canvas_Manager : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator Check () 
 	{	
-		bool one = true;
-
 		for(;;)
 		{
 			yield return new WaitForSeconds(0.1f);
 
-			if (Controller.can_play==one)
+			if (Controller.can_play==true)
 			{
-				if (Door.driving==one && driving==false)
+				if (Door.driving==true && driving==false)
 				{
 					print("Changed To Driving");
 					driving = true;
@@ -43,15 +41,15 @@ public class Cameras_Canvas_Manager : MonoBehaviour {
 					camera_car.SetActive(true);
 					// Once the race is ready, the car canvas follows show_canvas_car; before that
 					// it is always shown.
-					if (CheckPoint_Start.race_ready==one)
+					if (CheckPoint_Start.race_ready==true)
 					{
-						if (CheckPoint_Start.show_canvas_car==one) canvas_car.SetActive(true);
+						if (CheckPoint_Start.show_canvas_car==true) canvas_car.SetActive(true);
 						if (CheckPoint_Start.show_canvas_car==false) canvas_car.SetActive(false);
 					}
 					if (CheckPoint_Start.race_ready==false) canvas_car.SetActive(true);
 				}
 
-				if (Door.driving==false && driving==one)
+				if (Door.driving==false && driving==true)
 				{
 					print("Changed To Walking");
 					driving = false;

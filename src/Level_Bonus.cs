@@ -9,9 +9,8 @@ public class Level_Bonus : MonoBehaviour
     public static int level_bonus;
     public virtual void Start()
     {
-        bool wonValue = true;
         // Exactly one branch runs: 5000 after a win, 1000 otherwise.
-        if (win == wonValue)
+        if (win == true)
         {
             Level_Bonus.level_bonus = 5000;
         }

@@ -18,18 +18,16 @@ public class Tester : MonoBehaviour {
 	//Reset Vars On Start Or Add 60,000 Money Or Add 8,800,000 Money
 	public virtual IEnumerator Start () 
 	{
-		bool one = true;
-		
 		//Wait For 1 Second
 		yield return new WaitForSeconds(1);		
 
 		//If Resert Vars Boolian true
-		if (resert_vars==one) PlayerPrefs.DeleteAll();
+		if (resert_vars==true) PlayerPrefs.DeleteAll();
 		
 		//Adds 60,000 If Add_Money_Small Boolean Is true
-		if (add_money_small==one) Controller.money += 60000;
+		if (add_money_small==true) Controller.money += 60000;
 
 		//Adds 8,800,000 If Add_Money_Big Boolean Is true
-		if (add_money_big==one) Controller.money += 8800000;
+		if (add_money_big==true) Controller.money += 8800000;
 	}
 }

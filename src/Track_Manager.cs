@@ -20,10 +20,9 @@ public class Track_Manager : MonoBehaviour
     /// </summary>
     public virtual IEnumerator Check_Track()
     {
-		bool checked_bool = true;
         for (;;)
         {
-			if (CheckPoint_Start.race_ready == checked_bool) {
+			if (CheckPoint_Start.race_ready == true) {
 				track.SetActive (true);
 			} else {
 				track.SetActive (false);

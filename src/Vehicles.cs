@@ -17,9 +17,8 @@ public class Vehicles : UnityEngine.MonoBehaviour {
 		variable_x.transform.parent = transform;
 	}
 	public virtual void Update () {
-		var variable_yes = true;
 		// Once the race is ready, the spawner and its child vehicle are removed.
-		if ((CheckPoint_Start.race_ready == variable_yes)) {
+		if (CheckPoint_Start.race_ready == true) {
 			UnityEngine.Object.Destroy (gameObject);
 		}
 	}

@@ -34,12 +34,11 @@ public class Weapon : MonoBehaviour
 
 	public IEnumerator Shoot()
 	{
-		var x = true;
 		while (true)
 		{
 			// Each pass waits for the weapon's own delays plus the 0.1 s at the end. For the
 			// Mauser that is 0.015 + 0.2 + 0.1, about 0.315 s per shot.
-			if (shooting == x)
+			if (shooting == true)
 			{
 				//Mauser Rifle
 				if (weapon == 1)

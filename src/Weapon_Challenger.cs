@@ -26,12 +26,11 @@ public class Weapon_Challenger : MonoBehaviour
 
 	public IEnumerator Shooting_Time ()
 	{
-		var x = true;
 		while (true)
 		{
 			// Flips every 4 s, so the gunner fires for 4 s and rests for 4 s. Starting from false,
 			// the first pass turns firing on.
-			if (shooting == x)
+			if (shooting == true)
 				shooting = false;
 			else
 				shooting = true;
@@ -44,10 +43,9 @@ public class Weapon_Challenger : MonoBehaviour
 
 	public IEnumerator Shoot ()
 	{
-		var x = true;
 		while (true)
 		{
-			if (shooting == x)
+			if (shooting == true)
 			{
 				sound.GetComponent<AudioSource>().Play();
 				
