@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using UnityScript.Lang;
 using UnityEngine;
 
 /// <summary>
@@ -48,14 +47,5 @@ public class Intro_Controller : MonoBehaviour
         camera_02.SetActive (false);
         camera_03.SetActive (false);
         camera_04.SetActive (true);
-    }
-
-    public virtual void Main()
-    {
-    }
-
-    public Intro_Controller()
-    {
-        camera_random = 1;
     }
 }

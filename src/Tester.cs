@@ -10,10 +10,6 @@ public class Tester : MonoBehaviour {
 	/// total.
 	/// </summary>
 	public bool resert_vars;
-	
-	public Tester() 
-	{
-	}
 
 	//Reset Vars On Start Or Add 60,000 Money Or Add 8,800,000 Money
 	public virtual IEnumerator Start () 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using UnityScript.Lang;
 using UnityEngine;
 
 [Serializable]
@@ -29,13 +28,5 @@ public class Track_Manager : MonoBehaviour
 			}
             yield return new WaitForSeconds(0.2f);
         }
-    }
-
-    public virtual void Main()
-    {
-    }
-
-    public Track_Manager()
-    {
     }
 }

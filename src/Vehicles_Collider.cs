@@ -3,7 +3,6 @@ using System;
 [System.Serializable]
 public class Vehicles_Collider : UnityEngine.MonoBehaviour {
 	public bool crashed;
-	public Vehicles_Collider () {}
 	public virtual void Start () {
 		crashed = false;
 	}

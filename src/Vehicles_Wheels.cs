@@ -5,7 +5,6 @@ using System;
 /// </summary>
 [System.Serializable]
 public class Vehicles_Wheels : UnityEngine.MonoBehaviour {
-	public Vehicles_Wheels () {}
 	public virtual void Start () {}
 	public virtual void Update () {}
 }

@@ -343,6 +343,4 @@ public class item_b_Update : MonoBehaviour {
             }
         }
     }
-
-    public virtual void Main() { }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using UnityScript.Lang;
 using UnityEngine;
 
 /// <summary>
@@ -410,13 +409,5 @@ public class item_c_update : MonoBehaviour
                     GetComponent<Renderer>().materials[1].mainTexture = item_c_10;
             }
         }
-    }
-
-    public virtual void Main()
-    {
-    }
-
-    public item_c_update()
-    {
     }
 }

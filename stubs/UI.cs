@@ -24,11 +24,3 @@ namespace UnityEngine.SceneManagement
 	{
 	}
 }
-
-namespace UnityScript.Lang
-{
-	/// <summary>Stand-in: the scripts only name this namespace of UnityScript's runtime.</summary>
-	public static class UnityBuiltins
-	{
-	}
-}
