@@ -19,15 +19,13 @@ public class Vehicle_Creator_Single : UnityEngine.MonoBehaviour {
 	public virtual void Create () {
 		// Random.Range with ints excludes the upper bound, so object_qty must not exceed the array
 		// length.
-		var variable_x = UnityEngine.Object.Instantiate<UnityEngine.GameObject> (@object[UnityEngine.Random.Range (0, object_qty)]);
-		var fe = transform.position.x;
-		var fg = variable_x.transform.position;
+		var vehicle = UnityEngine.Object.Instantiate<UnityEngine.GameObject> (@object[UnityEngine.Random.Range (0, object_qty)]);
+		var position_x = vehicle.transform.position;
 		// Only x and z are copied from this spawner; y keeps the prefab's own height.
-		fg.x = fe;
-		variable_x.transform.position = fg;
-		var ah = transform.position.z;
-		var ai = variable_x.transform.position;
-		ai.z = ah;
-		variable_x.transform.position = ai;
+		position_x.x = transform.position.x;
+		vehicle.transform.position = position_x;
+		var position_z = vehicle.transform.position;
+		position_z.z = transform.position.z;
+		vehicle.transform.position = position_z;
 		}
 }

@@ -10,11 +10,11 @@ public class Vehicles : UnityEngine.MonoBehaviour {
 	public virtual void Start () {
 		// Picks one prefab from the first object_qty entries; object_qty must be between 1 and the
 		// array length.
-		var variable_x = UnityEngine.Object.Instantiate<UnityEngine.GameObject> (@object[UnityEngine.Random.Range (0, object_qty)]);
-		variable_x.transform.position = transform.position;
-		variable_x.transform.rotation = transform.rotation;
+		var vehicle = UnityEngine.Object.Instantiate<UnityEngine.GameObject> (@object[UnityEngine.Random.Range (0, object_qty)]);
+		vehicle.transform.position = transform.position;
+		vehicle.transform.rotation = transform.rotation;
 		// Parenting makes the spawned vehicle get destroyed together with this spawner.
-		variable_x.transform.parent = transform;
+		vehicle.transform.parent = transform;
 	}
 	public virtual void Update () {
 		// Once the race is ready, the spawner and its child vehicle are removed.
