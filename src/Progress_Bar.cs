@@ -15,18 +15,16 @@ public class Progress_Bar : MonoBehaviour
 			// overshoot back to exactly 348.
 			if (transform.localPosition.y > 348)
 			{
-				var x = transform.localPosition.y - 300 * Time.deltaTime;
-				var y = transform.localPosition;
-				y.y = x;
-				transform.localPosition = y;
+				var position = transform.localPosition;
+				position.y = transform.localPosition.y - 300 * Time.deltaTime;
+				transform.localPosition = position;
 			}
 
 			if (transform.localPosition.y < 348)
 			{
-				int x = 348;
-				var y = transform.localPosition;
-				y.y = x;
-				transform.localPosition = y;
+				var position = transform.localPosition;
+				position.y = 348;
+				transform.localPosition = position;
 			}
 		}
 	}

@@ -55,7 +55,7 @@ public class Progress_Bar_Player : MonoBehaviour {
 
 				created = true;
 
-				GameObject checkpoint_obj = Instantiate (checkpoint) as GameObject;
+				GameObject checkpoint_obj = Instantiate (checkpoint);
 				checkpoint_obj.transform.position = new Vector3 (checkpoint_obj.transform.position.x, checkpoint_obj.transform.position.y, player.transform.position.z + 200);
 
 			}

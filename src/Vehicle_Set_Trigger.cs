@@ -11,17 +11,17 @@ public class Vehicle_Set_Trigger : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual void OnTriggerEnter (UnityEngine.Collider other) {
 		if (other.transform.tag == "challenger") {
-			if ((lane == 1)) {
+			if (lane == 1) {
 				// DontRequireReceiver lets vehicles without a Lane handler pass through silently.
 				other.SendMessage ("Lane_01", UnityEngine.SendMessageOptions.DontRequireReceiver);
 			}
-			if ((lane == 2)) {
+			if (lane == 2) {
 				other.SendMessage ("Lane_02", UnityEngine.SendMessageOptions.DontRequireReceiver);
 			}
-			if ((lane == 3)) {
+			if (lane == 3) {
 				other.SendMessage ("Lane_03", UnityEngine.SendMessageOptions.DontRequireReceiver);
 			}
-			if ((lane == 4)) {
+			if (lane == 4) {
 				other.SendMessage ("Lane_04", UnityEngine.SendMessageOptions.DontRequireReceiver);
 				}
 			}

@@ -11,7 +11,7 @@ public class Weapon : MonoBehaviour
 	public GameObject sound;
 	public GameObject flare;
 
-	//Сontrol
+	//Control
 	[System.NonSerialized]
 	public static bool shooting;
 
