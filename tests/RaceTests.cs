@@ -3,10 +3,10 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>A level scene from countdown to score table: jobs 2-11, 14, 17 and 27, and issue 5's ammo.</summary>
+/// <summary>A level scene from countdown to score table.</summary>
 public class RaceTests
 {
-	[Fact] // Job 2: countdown
+	[Fact] // countdown
 	public void Countdown_shows_three_two_one_go_then_enables_play_and_fades_out ()
 	{
 		Game.Start ("Level_01");
@@ -27,7 +27,7 @@ public class RaceTests
 		Assert.True (Game.Find ("CountDown") == null);
 	}
 
-	[Fact] // Job 3: level label and overlay
+	[Fact] // level label and overlay
 	public void Level_label_and_overlay_show_the_level_until_play_starts ()
 	{
 		Game.Start ("Level_03", level: 3);
@@ -37,7 +37,7 @@ public class RaceTests
 		Assert.True (Game.Find ("Level_Overlay") == null);
 	}
 
-	[Fact] // Job 4: money label
+	[Fact] // money label
 	public void Money_label_shows_whole_units ()
 	{
 		Game.Start ("Level_01", money: 1234.6f);
@@ -45,7 +45,7 @@ public class RaceTests
 		Assert.Equal ("1235", Game.Text ("Money"));
 	}
 
-	[Fact] // Job 5: pause, refused during the countdown
+	[Fact] // pause, refused during the countdown
 	public void Escape_pauses_only_while_playing_and_the_pause_canvas_resumes_or_goes_to_the_menu ()
 	{
 		Game.Start ("Level_01");
@@ -72,7 +72,7 @@ public class RaceTests
 		Assert.Equal ((1f, false), (Time.timeScale, Controller.paused));
 	}
 
-	[Fact] // Job 6: race timer
+	[Fact] // race timer
 	public void Timer_counts_down_from_120_while_playing_and_the_shade_copy_shows_it ()
 	{
 		Game.Start ("Level_01");
@@ -80,7 +80,7 @@ public class RaceTests
 		Assert.Equal (("110", "110"), (Game.Text ("Timer"), Game.Text ("Timer_Shade")));
 	}
 
-	[Fact] // Job 6 and 9: the timer's bounds, the score table made once, the bonus and the warning
+	[Fact] // the timer's bounds, the score table made once, the bonus and the warning
 	public void Timer_holds_its_bounds_ends_play_once_and_warns_below_ten_seconds ()
 	{
 		Game.Start ("Level_01");
@@ -115,7 +115,7 @@ public class RaceTests
 		Assert.NotEqual (shown, warning.enabled);
 	}
 
-	[Fact] // Job 9: level bonus after a win
+	[Fact] // level bonus after a win
 	public void Level_bonus_is_5000_after_a_win ()
 	{
 		Game.Start ("Level_01");
@@ -126,7 +126,7 @@ public class RaceTests
 		Assert.Equal ("Level Bonus: $5000", Game.Text ("Bonus"));
 	}
 
-	[Fact] // Job 7: race position; equal z counts as first
+	[Fact] // race position; equal z counts as first
 	public void Position_is_second_behind_the_challenger_and_first_level_with_it_after_two_seconds ()
 	{
 		Game.Start ("Level_01");
@@ -140,7 +140,7 @@ public class RaceTests
 		Assert.Equal (("Position_1st", 1), (icon.sprite.name, Position_Controller.position));
 	}
 
-	[Fact] // Job 8: progress bar
+	[Fact] // progress bar
 	public void Progress_bar_moves_by_speed_places_the_checkpoint_once_and_the_panel_slides_in ()
 	{
 		Game.Start ("Level_01");
@@ -164,7 +164,7 @@ public class RaceTests
 		Assert.True (Game.Find ("CheckPoint(Clone)") == null);
 	}
 
-	[Theory] // Job 10: player weapon; each weapon at its own rate
+	[Theory] // player weapon; each weapon at its own rate
 	[InlineData (1, 7)]
 	[InlineData (2, 6)]
 	[InlineData (3, 15)]
@@ -181,7 +181,7 @@ public class RaceTests
 		Assert.Equal ((80 - rounds).ToString (), Game.Text ("Bullets"));
 	}
 
-	[Fact] // Job 10: the bullet's flight, and the reload at empty ammo
+	[Fact] // the bullet's flight, and the reload at empty ammo
 	public void Bullets_fly_with_their_trail_and_vanish_and_empty_ammo_reloads_60 ()
 	{
 		Game.Start ("Level_01");
@@ -205,7 +205,7 @@ public class RaceTests
 		Assert.True (Game.Find ("bullet") == null);
 	}
 
-	[Fact] // Job 11 and issue 5: enemy gunner, whose shots leave the player's ammo alone
+	[Fact] // enemy gunner, whose shots leave the player's ammo alone
 	public void Gunner_fires_from_level_3_four_seconds_on_four_off_without_spending_the_players_ammo ()
 	{
 		Game.Start ("Level_03", level: 3);
@@ -227,7 +227,7 @@ public class RaceTests
 		Assert.True (Game.Find ("bullet") == null);
 	}
 
-	[Fact] // Job 14: arrow to challenger
+	[Fact] // arrow to challenger
 	public void Arrow_points_at_the_challenger_and_hides_once_the_race_is_ready ()
 	{
 		Game.Start ("Level_01");
@@ -241,7 +241,7 @@ public class RaceTests
 		Assert.True (Game.Find ("Arrow_Model") == null);
 	}
 
-	[Fact] // Job 17: cameras and track
+	[Fact] // cameras and track
 	public void Cameras_follow_the_intro_and_the_door_and_the_track_shows_when_the_race_is_ready ()
 	{
 		Game.Start ("Level_01");
@@ -266,7 +266,7 @@ public class RaceTests
 		Assert.True (track.activeSelf);
 	}
 
-	[Fact] // Job 27: tutorial
+	[Fact] // tutorial
 	public void Tutorial_goes_at_a_touch_above_200_pixels ()
 	{
 		Game.Start ("Level_01");

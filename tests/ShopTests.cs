@@ -2,12 +2,12 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The garage shop, scene 5: jobs 18-21 and 23.</summary>
+/// <summary>The garage shop, scene 5.</summary>
 public class ShopTests
 {
 	static Material Material (string vehicle, int index) => Game.Find (vehicle).GetComponent<Renderer> ().materials[index];
 
-	[Fact] // Job 18: colour shop
+	[Fact] // colour shop
 	public void Colour_locker_refuses_short_money_sells_at_5000_and_a_colour_button_paints_and_saves ()
 	{
 		Game.Start ("Shop", money: 4999);
@@ -31,7 +31,7 @@ public class ShopTests
 		Assert.Equal (3, PlayerPrefs.GetInt ("player_object_01_item_b"));
 	}
 
-	[Fact] // Job 18: saved lockers and colours on load; a colour outside the palette leaves the paint
+	[Fact] // saved lockers and colours on load; a colour outside the palette leaves the paint
 	public void Saved_lockers_are_gone_on_load_and_an_unknown_colour_keeps_the_paint ()
 	{
 		PlayerPrefs.DeleteAll ();
@@ -46,7 +46,7 @@ public class ShopTests
 		Assert.Equal (new Color32 (43, 118, 0, 235), (Color32)Material ("Vehicle", 0).color);
 	}
 
-	[Fact] // Job 19: texture shop
+	[Fact] // texture shop
 	public void Texture_buttons_show_and_save_and_texture_lockers_refuse_sell_or_vanish_when_saved_elsewhere ()
 	{
 		Game.Start ("Shop", money: 4999);
@@ -68,7 +68,7 @@ public class ShopTests
 		Assert.True (Game.Find ("Textures/locker_07") == null && Game.Find ("Textures/locker_08") != null);
 	}
 
-	[Fact] // Job 19: challengers that start in the same frame roll a texture each
+	[Fact] // challengers that start in the same frame roll a texture each
 	public void Challengers_starting_together_are_not_all_given_the_same_texture ()
 	{
 		Game.Start ("Level_01");
@@ -79,7 +79,7 @@ public class ShopTests
 		Assert.True (bodies.Select (b => b.GetComponent<Renderer> ().materials[1].mainTexture.name).Distinct ().Count () > 1);
 	}
 
-	[Fact] // Job 20: vehicle statistics
+	[Fact] // vehicle statistics
 	public void Statistic_bars_show_the_selected_vehicles_speed_and_power ()
 	{
 		Game.Start ("Shop");
@@ -90,7 +90,7 @@ public class ShopTests
 		Assert.Equal ((0.64f, 0.7f), (Game.Find ("Speed_Bar").transform.localScale.x, Game.Find ("Power_Bar").transform.localScale.x));
 	}
 
-	[Fact] // Job 21: vehicle unlock
+	[Fact] // vehicle unlock
 	public void Item_unlocks_and_saves_its_vehicle ()
 	{
 		Game.Start ("Shop");
@@ -100,7 +100,7 @@ public class ShopTests
 		Assert.Equal ((1, 1), (Shop.player_object_03, PlayerPrefs.GetInt ("player_object_03")));
 	}
 
-	[Fact] // Job 23: video reward, the third and the fourth video
+	[Fact] // video reward, the third and the fourth video
 	public void Three_videos_pay_5000_each_then_the_panel_goes_and_stays_gone ()
 	{
 		Game.Start ("Shop", money: 0);

@@ -2,10 +2,10 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Scene 0 and what runs beside the race: jobs 1, 22, 24, 25 and 26, and issue 5's money.</summary>
+/// <summary>Scene 0 and what runs beside the race.</summary>
 public class StartTests
 {
-	[Fact] // Job 1: game start
+	[Fact] // game start
 	public void Start_reads_the_saved_level_and_money_then_loads_the_level_scene_after_the_banner ()
 	{
 		PlayerPrefs.DeleteAll ();
@@ -24,7 +24,7 @@ public class StartTests
 		Assert.True (Game.Find ("Controller") != null && Game.Find ("Ads") != null);
 	}
 
-	[Theory] // Job 1: the level-to-scene table; level 0 reads as 1
+	[Theory] // the level-to-scene table; level 0 reads as 1
 	[InlineData (0, "Level_01")]
 	[InlineData (7, "Level_03")]
 	[InlineData (20, "Level_04")]
@@ -37,7 +37,7 @@ public class StartTests
 		Assert.Equal (scene, Application.loadedLevelName);
 	}
 
-	[Fact] // Issue 5: the money a purchase saves is what the next start reads
+	[Fact] // the money a purchase saves is what the next start reads
 	public void Money_left_after_a_purchase_is_read_back_on_the_next_start ()
 	{
 		Game.Start ("Shop", money: 8000);
@@ -48,7 +48,7 @@ public class StartTests
 		Assert.Equal (3000, Controller.money);
 	}
 
-	[Fact] // Job 22: interstitial ads (ChartBoost_Load in scene 0, ChartBoost_Show in the level)
+	[Fact] // interstitial ads (ChartBoost_Load in scene 0, ChartBoost_Show in the level)
 	public void Ads_load_show_after_three_seconds_and_preload_again ()
 	{
 		var output = Game.Output (() => {
@@ -67,7 +67,7 @@ public class StartTests
 		}, lines);
 	}
 
-	[Fact] // Job 24: full version
+	[Fact] // full version
 	public void Full_version_opens_the_store_page_and_closes ()
 	{
 		Game.Start ("Level_01");
@@ -79,7 +79,7 @@ public class StartTests
 		Assert.True (Game.Find ("Canvas_FullVersion") == null);
 	}
 
-	[Fact] // Job 25: music
+	[Fact] // music
 	public void Music_plays_the_saved_track_or_track_one_and_saves_it ()
 	{
 		PlayerPrefs.DeleteAll ();
@@ -94,7 +94,7 @@ public class StartTests
 		Assert.Equal (1, PlayerPrefs.GetInt ("sound"));
 	}
 
-	[Fact] // Job 26: tester
+	[Fact] // tester
 	public void Tester_wipes_the_prefs_and_adds_money_after_one_second ()
 	{
 		Game.Start ("Main");

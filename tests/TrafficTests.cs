@@ -1,10 +1,10 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The challenger and the traffic of a level scene: jobs 12, 13, 15, 16 and 18's random paint.</summary>
+/// <summary>The challenger and the traffic of a level scene.</summary>
 public class TrafficTests
 {
-	[Theory] // Job 12: challenger per level
+	[Theory] // challenger per level
 	[InlineData (1, 1)]
 	[InlineData (8, 2)]
 	[InlineData (24, 6)]
@@ -17,7 +17,7 @@ public class TrafficTests
 			Assert.Equal (i == shown, Game.Find ("Challenger/Challenger_0" + i) != null);
 	}
 
-	[Fact] // Job 13: spinning parts
+	[Fact] // spinning parts
 	public void Wheels_and_spinning_objects_turn_by_rate_times_frame_time ()
 	{
 		Game.Start ("Level_01");
@@ -31,7 +31,7 @@ public class TrafficTests
 		Assert.Equal (0, Vector3.Distance (wheels.localRotation * Vector3.up, turned), 3);
 	}
 
-	[Fact] // Job 15: traffic
+	[Fact] // traffic
 	public void Vehicles_are_placed_at_their_spawners_and_removed_when_passed_far_or_when_the_race_is_ready ()
 	{
 		Game.Start ("Level_01");
@@ -58,7 +58,7 @@ public class TrafficTests
 		Assert.True (Game.Find ("Traffic") == null);
 	}
 
-	[Fact] // Job 16: lanes and crashes
+	[Fact] // lanes and crashes
 	public void A_challenger_entering_a_lane_gets_its_lane_and_a_vehicle_touching_the_player_crashes_once ()
 	{
 		Game.Start ("Level_01");
@@ -74,7 +74,7 @@ public class TrafficTests
 		Assert.Single (output.Split ('\n'), l => l.Trim () == "crashed with player");
 	}
 
-	[Fact] // Job 18: the challenger's paint is a random palette colour, not the saved choice
+	[Fact] // the challenger's paint is a random palette colour, not the saved choice
 	public void The_challenger_is_painted_a_palette_colour ()
 	{
 		var palette = new[] { new Color32 (152, 0, 0, 255), new Color32 (24, 52, 81, 255), new Color32 (49, 49, 49, 255),
